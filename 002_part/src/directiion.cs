@@ -1,0 +1,18 @@
+using System;
+
+using UnityEngine;
+
+[System.Serializable]
+public partial class directiion : MonoBehaviour 
+{
+	/// <summary>
+	/// Only the Player tag reacts, and it leaves just the Right arrow showing.
+	/// </summary>
+	public void OnTriggerEnter(Collider Col){
+		if (Col.CompareTag("Player")){
+			Right.SetActive(true);
+			Left.SetActive(false);
+			Strait.SetActive(false);
+		}
+	}
+}

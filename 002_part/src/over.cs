@@ -1,0 +1,22 @@
+using System;
+
+using UnityEngine;
+
+[System.Serializable]
+public partial class over : MonoBehaviour
+{
+	public over() => this.timer = 10f;
+	
+	public void Update(){
+		this.timer -= Time.deltaTime;
+		if (this.timer <= 0){
+			this.timer = 0;
+			cam1.SetActive(true);
+			cam2.SetActive(false);
+			stop.SetActive(false);
+			overpanel.SetActive(true);
+			// A zero timeScale makes deltaTime zero, so this block reruns every frame.
+			Time.timeScale = 0;	
+		}
+	}
+}
