@@ -5,6 +5,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class SmoothFollow : MonoBehaviour
 {
+	public Transform target;
+	public float distance, height, heightDamping, rotationDamping;
 	public SmoothFollow()
 	{
 		distance = 10f;

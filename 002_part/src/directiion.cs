@@ -5,6 +5,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class directiion : MonoBehaviour 
 {
+	public GameObject Right, Left, Strait;
 	/// <summary>
 	/// Only the Player tag reacts, and it leaves just the Right arrow showing.
 	/// </summary>

@@ -5,6 +5,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class over : MonoBehaviour
 {
+	public float timer;
+	public GameObject cam1, cam2, stop, overpanel;
 	public over() => this.timer = 10f;
 	
 	public void Update(){

@@ -5,6 +5,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timer : MonoBehaviour
 {
+	public float a;
+	public GameObject cube;
 	public timer() => a = 10f;
 	
 	public void Update(){

@@ -5,6 +5,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timer1 : MonoBehaviour
 {
+	public float timer;
+	public GameObject cam1, cam2, stop, box;
 	public timer1() => this.timer = 10f;
 	
 	public void Update(){
