@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using static Inspector;
 using Xunit;
 
 // One class, so that no two tests run at once: the scripts share Time, the scene and standard output.
@@ -12,19 +13,6 @@ public class GameTests
         GameObject.scene.Clear();
         Time.timeScale = 1;
         new GameObject("ads").AddComponent<admanager>();
-    }
-
-    // The script on an object of its own, each GameObject field set as the Inspector would.
-    static T Scene<T>(bool active) where T : Component, new()
-    {
-        var script = new GameObject(typeof(T).Name).AddComponent<T>();
-        foreach (var field in typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject)))
-        {
-            var gameObject = new GameObject(field.Name);
-            gameObject.SetActive(active);
-            field.SetValue(script, gameObject);
-        }
-        return script;
     }
 
     static Collider Body(string tag, Vector3 position = default)
@@ -59,7 +47,7 @@ public class GameTests
     [Fact]
     public void MainMenuAsksAdsLoadsTheLevelAndQuits()
     {
-        var menu = Scene<bottonmanager>(false);
+        var menu = Add<bottonmanager>(false);
         Assert.Equal("ad: banner\n", Output(() => menu.gameObject.SendMessage("Start")));
         Assert.Equal("ad: video\nscene: load level1\n", Output(() => menu.NewGameBtn("level1")));
         Assert.True(menu.LoadingScreenBG.activeSelf);
@@ -69,7 +57,7 @@ public class GameTests
     [Fact]
     public void LevelSelectSwitchesOnTheChosenLevelAndFlipsPages()
     {
-        var select = Scene<level>(false);
+        var select = Add<level>(false);
         var levels = Enumerable.Range(1, 20).Select(n => (GameObject)typeof(level).GetField("level" + n).GetValue(select)).ToArray();
         Assert.Equal("ad: video\n", Output(() => select.gameObject.SendMessage("Start")));
         for (int n = 1; n <= 21; n++)
@@ -91,7 +79,7 @@ public class GameTests
     [Fact]
     public void PauseFreezesTimeAndUnpauseResumesIt()
     {
-        var pause = Scene<pausemenu>(true);
+        var pause = Add<pausemenu>(true);
         Set(false, pause.pausePanel);
         pause.OnPause();
         Assert.True(pause.pausePanel.activeSelf);
@@ -104,7 +92,7 @@ public class GameTests
     [Fact]
     public void GearButtonsSwapDriveAndReverse()
     {
-        var gear = Scene<driving>(true);
+        var gear = Add<driving>(true);
         var buttons = new[] { gear.drivin, gear.reverse, gear.gas, gear.brake };
         gear.ondrive();
         Assert.Equal(new[] { false, true, false, true }, Active(buttons));
@@ -114,7 +102,7 @@ public class GameTests
 
     static void TurnZone<T>(string shown, params string[] arrows) where T : Component, new()
     {
-        var zone = Scene<T>(true);
+        var zone = Add<T>(true);
         var objects = arrows.Select(a => (GameObject)typeof(T).GetField(a).GetValue(zone)).ToArray();
         zone.gameObject.SendMessage("OnTriggerEnter", Body("Untagged"));
         Assert.All(objects, o => Assert.True(o.activeSelf));
@@ -134,7 +122,7 @@ public class GameTests
     [Fact]
     public void CameraZonesSwitchToCam1()
     {
-        var zone = Scene<cam>(false);
+        var zone = Add<cam>(false);
         Set(true, zone.cam2, zone.buttonTrigger, zone.cube1);
         var objects = new[] { zone.cam1, zone.cam2, zone.buttonTrigger, zone.cube1, zone.cube2, zone.empty, zone.box };
         zone.gameObject.SendMessage("OnTriggerEnter", Body("Untagged"));
@@ -142,7 +130,7 @@ public class GameTests
         zone.gameObject.SendMessage("OnTriggerEnter", Body("Player"));
         Assert.Equal(new[] { true, false, false, false, true, true, true }, Active(objects));
 
-        var button = Scene<camm>(false);
+        var button = Add<camm>(false);
         Set(true, button.cam2, button.buttonTrigger, button.cube1);
         button.gameObject.SendMessage("OnTriggerStay", Body("Untagged"));
         Assert.True(button.Button.activeSelf);
@@ -155,7 +143,7 @@ public class GameTests
     [Fact]
     public void ButtonZoneShowsTheButtonWhileAnyColliderIsInside()
     {
-        var zone = Scene<Enter>(false);
+        var zone = Add<Enter>(false);
         zone.gameObject.SendMessage("OnTriggerEnter", Body("Untagged"));
         Assert.True(zone.Button.activeSelf);
         zone.gameObject.SendMessage("OnTriggerExit", Body("Untagged"));
@@ -165,7 +153,7 @@ public class GameTests
     [Fact]
     public void ForwardSensorLogsOnlyAPlayerWithinTwoUnitsAhead()
     {
-        var sensor = Scene<raycast>(true);
+        var sensor = Add<raycast>(true);
         var bus = Body("Player", new Vector3(0, 0, 1.4f));
         Assert.Equal("hello\n", Output(() => sensor.gameObject.SendMessage("Update")));
         bus.transform.position = new Vector3(0, 0, 2.6f);
@@ -177,7 +165,7 @@ public class GameTests
     [Fact]
     public void SpawnerPutsACopyOfTheBusAtItsPosition()
     {
-        var spawn = Scene<spawner>(true);
+        var spawn = Add<spawner>(true);
         spawn.transform.position = new Vector3(3, 0, 4);
         spawn.gameObject.SendMessage("spawn");
         var copy = GameObject.scene.Last();
@@ -188,14 +176,14 @@ public class GameTests
     [Fact]
     public void StoreLinkHandsTheStorePageToThePlatform()
     {
-        var store = Scene<truck>(true);
+        var store = Add<truck>(true);
         Assert.StartsWith("application: open https://play.google.com/store/apps/details?id=", Output(store.trucksimulator));
     }
 
     [Fact]
     public void ChaseCameraClosesOnItsPlaceBehindTheTarget()
     {
-        var camera = Scene<SmoothFollow>(true);
+        var camera = Add<SmoothFollow>(true);
         Time.deltaTime = 0.1f;
         camera.gameObject.SendMessage("LateUpdate");
         Assert.Equal("(0.00, 0.00, 0.00)", camera.transform.position.ToString());
@@ -220,7 +208,7 @@ public class GameTests
     [Fact]
     public void GameOverAfterTenSeconds()
     {
-        var countdown = Scene<over>(false);
+        var countdown = Add<over>(false);
         Set(true, countdown.cam2, countdown.stop);
         AfterTenSeconds(countdown, new[] { countdown.cam1, countdown.cam2, countdown.stop, countdown.overpanel }, true, false, false, true);
         Assert.Equal(0, Time.timeScale);
@@ -229,14 +217,14 @@ public class GameTests
     [Fact]
     public void TimedCubeHidesAfterTenSeconds()
     {
-        var timed = Scene<timer>(true);
+        var timed = Add<timer>(true);
         AfterTenSeconds(timed, new[] { timed.cube }, false);
     }
 
     [Fact]
     public void TimedCameraSwitchAfterTenSeconds()
     {
-        var timed = Scene<timer1>(false);
+        var timed = Add<timer1>(false);
         Set(true, timed.cam2, timed.stop);
         AfterTenSeconds(timed, new[] { timed.cam1, timed.cam2, timed.stop, timed.box }, true, false, false, true);
     }
