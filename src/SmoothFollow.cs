@@ -30,10 +30,9 @@ public partial class SmoothFollow : MonoBehaviour
 		// damped value.
 		transform.position = target.position;
 		transform.position -= currentRotation * Vector3.forward * distance;
-		var temp = currentHeight;
-		var temp1 = transform.position;
-		temp1.y = temp;
-		transform.position = temp1;
+		var position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
 		transform.LookAt(target);
 	}
 }
