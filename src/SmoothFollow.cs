@@ -1,9 +1,6 @@
-using System;
-
 using UnityEngine;
 
-[System.Serializable]
-public partial class SmoothFollow : MonoBehaviour
+public class SmoothFollow : MonoBehaviour
 {
 	public Transform target;
 	public float distance, height, heightDamping, rotationDamping;

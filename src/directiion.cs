@@ -1,9 +1,6 @@
-using System;
-
 using UnityEngine;
 
-[System.Serializable]
-public partial class directiion : MonoBehaviour 
+public class directiion : MonoBehaviour 
 {
 	public GameObject Right, Left, Strait;
 	/// <summary>

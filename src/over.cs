@@ -1,9 +1,6 @@
-using System;
-
 using UnityEngine;
 
-[System.Serializable]
-public partial class over : MonoBehaviour
+public class over : MonoBehaviour
 {
 	public float timer;
 	public GameObject cam1, cam2, stop, overpanel;

@@ -1,9 +1,6 @@
-using System;
-
 using UnityEngine;
 
-[System.Serializable]
-public partial class timer : MonoBehaviour
+public class timer : MonoBehaviour
 {
 	public float a;
 	public GameObject cube;

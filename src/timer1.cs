@@ -1,9 +1,6 @@
-using System;
-
 using UnityEngine;
 
-[System.Serializable]
-public partial class timer1 : MonoBehaviour
+public class timer1 : MonoBehaviour
 {
 	public float timer;
 	public GameObject cam1, cam2, stop, box;
